@@ -23,10 +23,15 @@ namespace EdgeUrlGrabber
             string checkTitle = new string(rawTitle.Where(ch => ch <= 127).ToArray());
             foreach (var suffix in suffixes)
             {
-                // The ASCII-only text is returned only when a suffix matches, so "Café - Microsoft
-                // Edge" becomes "Caf"; with no match, the original title keeps all its characters.
+                // The suffix is cut off the original title, counting its characters back from the
+                // end and passing over non-ASCII ones, so "Café - Microsoft Edge" becomes "Café".
                 if (checkTitle.EndsWith(suffix))
-                    return checkTitle.Substring(0, checkTitle.Length - suffix.Length).Trim();
+                {
+                    int end = rawTitle.Length;
+                    for (int left = suffix.Length; left > 0; end--)
+                        if (rawTitle[end - 1] <= 127) left--;
+                    return rawTitle.Substring(0, end).Trim();
+                }
             }
             return rawTitle.Trim();
         }
