@@ -18,7 +18,7 @@ namespace EdgeUrlGrabber
             if (rawTitle == null) return null;
             // Longer suffixes come first, so " - Personal - Microsoft Edge" is removed whole
             // rather than leaving " - Personal" behind.
-            string[] suffixes = new[] { " - Personal - Microsoft Edge", " - Microsoft Edge", " - Internet Explorer", " Edge" };
+            string[] suffixes = new[] { " - Personal - Microsoft Edge", " - Microsoft Edge", " - Internet Explorer", " - Personal", " Edge" };
             // Entfernt vorher alle Zeichen, die NICHT ASCII sind (alle > 127): Emojis, Sonderzeichen, etc.
             string checkTitle = new string(rawTitle.Where(ch => ch <= 127).ToArray());
             foreach (var suffix in suffixes)
