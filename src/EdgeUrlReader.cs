@@ -6,6 +6,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Automation;
 
 namespace EdgeUrlGrabber
@@ -49,10 +50,10 @@ namespace EdgeUrlGrabber
                         string title = edgeWindow.Current.Name;
                         // Entferne " - Microsoft Edge" und alles danach
                         if (title.Contains(" - Microsoft Edge")) title = title.Substring(0, title.IndexOf(" - Microsoft Edge")).Trim();
-                        // Entferne " and ..." für Tabgruppen (falls vorhanden)
-                        int andIdx = title.IndexOf(" and ");
-                        // The check andIdx > 0 keeps a title that starts with " and "; "A and B"
-                        // becomes "A".
+                        // Entferne " and N more ..." für Tabgruppen (falls vorhanden)
+                        int andIdx = Regex.Match(title, @" and \d+ more ").Index;
+                        // Without a match Index is 0 and the title is kept, so "A and B" stays whole
+                        // while "A and 2 more pages" becomes "A".
                         if (andIdx > 0) title = title.Substring(0, andIdx).Trim();
                         // The bar is matched by its exact accessible name; if no descendant
                         // carries it, the loop moves on to the next process.
